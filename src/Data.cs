@@ -68,6 +68,7 @@ namespace Advanced.Data
             LoadMeasurements();
             LoadBaseMeasurements();
             LoadVisibleStates();
+            LoadStateCategories();
         }
 
         /// <summary>
@@ -169,7 +170,7 @@ namespace Advanced.Data
 
 		    try
 		    {
-                type = ((MeasurementTypeTO)measurements[measurement]).Type;
+                type = ((MeasurementTypeTO)measurements[Convert.ToInt32(measurement)]).Type;
             }
 		    catch
 		    {
