@@ -97,7 +97,7 @@ namespace Advanced.Data
 			if (File.Exists(stateCategoriesFilePath))
 			{
 				XmlSerializer stateCategoriesSerializer = new XmlSerializer(typeof(StateCategoryFileTO));
-				FileStream stateCategoriesFile = new FileStream(stateCategoriesFilePath, FileMode.Open);
+				FileStream stateCategoriesFile = new FileStream(stateCategoriesFilePath, FileMode.Open, FileAccess.Read);
 				XmlReader stateCategoriesReader = new XmlTextReader(stateCategoriesFile) { DtdProcessing = DtdProcessing.Prohibit, XmlResolver = null };
 
 				StateCategoryFileTO stateCategoriesFileTO = (StateCategoryFileTO)stateCategoriesSerializer.Deserialize(stateCategoriesReader);

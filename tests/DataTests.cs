@@ -12,6 +12,8 @@ namespace Advanced.Data.Tests
 	/// </summary>
 	public class DataTests
 	{
+		static FileStream stateCategoriesReader;
+
 		static DataTests()
 		{
 			string applicationPath = Path.GetDirectoryName(Application.ExecutablePath);
@@ -28,6 +30,8 @@ namespace Advanced.Data.Tests
 			Directory.SetCurrentDirectory(workingDirectory);
 			File.WriteAllText("StateCategory.xml", "<StateCategoryFileTO><StateCategories>"
 				+ "<StateCategoryTO><Value>4</Value><Text>Alarm</Text></StateCategoryTO></StateCategories></StateCategoryFileTO>");
+			// Another program reads it too, and lets others only read it while it does.
+			stateCategoriesReader = new FileStream("StateCategory.xml", FileMode.Open, FileAccess.Read, FileShare.Read);
 		}
 
 		static void WriteGZip(string path, string xml)
