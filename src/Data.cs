@@ -156,9 +156,7 @@ namespace Advanced.Data
 		/// </summary>
 		public static int GetBaseMeasurement(byte measurement)
 		{
-		    MeasurementTypeTO measurementType;
-            measurementType = (MeasurementTypeTO)Measurements[Convert.ToInt32(measurement)];
-            return measurementType.Base;
+            return ((MeasurementTypeTO)Measurements[Convert.ToInt32(measurement)]).Base;
 		}
 
 		/// <summary>
